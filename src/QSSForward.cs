@@ -1,0 +1,8 @@
+/// <summary>
+/// Direction of a quick short step.
+/// </summary>
+internal enum QSSForward
+{
+    Up = 0,
+    Down = 1
+}
