@@ -1,0 +1,17 @@
+/// <summary>
+/// No code reads this record's fields, so it has none and writes and reads nothing.
+/// </summary>
+internal class HeroWrap : Wrapper
+{
+	public HeroWrap()
+	{
+	}
+
+	public override void Encode(Packet pack)
+	{
+	}
+
+	public override void Decode(Packet pack)
+	{
+	}
+}

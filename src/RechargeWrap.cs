@@ -1,0 +1,17 @@
+/// <summary>
+/// No code reads this record's fields, so it has none and writes and reads nothing.
+/// </summary>
+internal class RechargeWrap : Wrapper
+{
+	public RechargeWrap()
+	{
+	}
+
+	public override void Encode(Packet pack)
+	{
+	}
+
+	public override void Decode(Packet pack)
+	{
+	}
+}
