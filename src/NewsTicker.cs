@@ -55,7 +55,7 @@ class NewsTicker
         wrap.time -= Time.deltaTime;
         // aliveTime minus the remaining time is how long the message has been shown. A message
         // lasting 10 has run 3.5 once 6.5 remains. It is replaced early only after more than
-        // mintime, and only if nothing queued outranks it.
+        // mintime, and only if something queued ranks at least as high.
         if (wrap.precedence <= NewsTickerManager.Instance.Maxprecedence
             && aliveTime - wrap.time > mintime)
         {

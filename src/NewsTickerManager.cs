@@ -80,8 +80,9 @@ class NewsTickerManager
     {
         int System.Collections.Generic.IComparer<NewsTickerMsgWrap>.Compare(NewsTickerMsgWrap x, NewsTickerMsgWrap y)
         {
-            // This never returns 0, so equal precedences still compare as 1.
-            return x.precedence < y.precedence ? -1 : 1;
+            // Higher precedence sorts first. This never returns 0, so equal precedences still
+            // compare as 1.
+            return x.precedence > y.precedence ? -1 : 1;
         }
     }
 }
