@@ -1,4 +1,5 @@
 using System ;
+using System . Globalization ;
 using System . Collections . Generic ;
 using System . Text ;
 using System . IO ;
@@ -172,7 +173,7 @@ public class BulletConfig
                 v.anchorType = Convert.ToInt32(sp[15] == string.Empty ? "0" : sp[15].Trim());
                 v.traWall = (sp[16] == string.Empty ? 0 : (sp[16].Trim() == "1" ? 1 : 0)) == 1;
                 v.forbidShadowY = (sp[17] == string.Empty ? 0 : (sp[17].Trim() == "1" ? 1 : 0)) == 1;
-                v.triggerTimer = Convert.ToDouble(sp[18] == string.Empty ? "0" : sp[18].Trim());
+                v.triggerTimer = Convert.ToDouble(sp[18] == string.Empty ? "0" : sp[18].Trim(), CultureInfo.InvariantCulture);
                 
                 // A duplicate id throws here and ends the load.
                 dic.Add(v.id, v);

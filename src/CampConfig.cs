@@ -1,4 +1,5 @@
 using System ;
+using System . Globalization ;
 using System . Collections . Generic ;
 using System . Text ;
 using System . IO ;
@@ -96,13 +97,13 @@ public class CampConfig
                 // An empty id reads as 0.
                 v.id = Convert.ToInt32(sp[0] == string.Empty ? "0" : sp[0].Trim());
                 v.desc = sp[1];
-                v.combatParamA = Convert.ToDouble(sp[2] == string.Empty ? "0" : sp[2].Trim());
-                v.combatParamB = Convert.ToDouble(sp[3] == string.Empty ? "0" : sp[3].Trim());
-                v.combatParamC = Convert.ToDouble(sp[4] == string.Empty ? "0" : sp[4].Trim());
+                v.combatParamA = Convert.ToDouble(sp[2] == string.Empty ? "0" : sp[2].Trim(), CultureInfo.InvariantCulture);
+                v.combatParamB = Convert.ToDouble(sp[3] == string.Empty ? "0" : sp[3].Trim(), CultureInfo.InvariantCulture);
+                v.combatParamC = Convert.ToDouble(sp[4] == string.Empty ? "0" : sp[4].Trim(), CultureInfo.InvariantCulture);
                 v.coin = Convert.ToInt32(sp[5] == string.Empty ? "0" : sp[5].Trim());
                 v.coinLvEx = Convert.ToInt32(sp[6] == string.Empty ? "0" : sp[6].Trim());
                 v.campScore = Convert.ToInt32(sp[7] == string.Empty ? "0" : sp[7].Trim());
-                v.heroRate = Convert.ToDouble(sp[8] == string.Empty ? "0" : sp[8].Trim());
+                v.heroRate = Convert.ToDouble(sp[8] == string.Empty ? "0" : sp[8].Trim(), CultureInfo.InvariantCulture);
                 // After unescaping, each list field holds comma-separated values. An empty field
                 // gives a zero-length array.
                 if (sp[9] == string.Empty)
@@ -177,9 +178,9 @@ public class CampConfig
 			    for (int j = 0; j < spstr.Length; j++)
 			    {
 				    if (spstr[j] == string.Empty) continue;
-				    // Convert.ToSingle parses each coordinate with the current culture's number
-				    // format.
-				    v.stagePos[j] = Convert.ToSingle(spstr[j].Trim());
+				    // Each coordinate is parsed with the invariant culture, so "0.5" reads the same
+				    // whatever the device's locale.
+				    v.stagePos[j] = Convert.ToSingle(spstr[j].Trim(), CultureInfo.InvariantCulture);
 			    }
                 v.boxIcon = sp[15];
                 if (sp[16] == string.Empty)
@@ -194,7 +195,7 @@ public class CampConfig
 			    for (int j = 0; j < spstr.Length; j++)
 			    {
 				    if (spstr[j] == string.Empty) continue;
-				    v.boxPos[j] = Convert.ToSingle(spstr[j].Trim());
+				    v.boxPos[j] = Convert.ToSingle(spstr[j].Trim(), CultureInfo.InvariantCulture);
 			    }
                 v.scene = Convert.ToInt32(sp[17] == string.Empty ? "0" : sp[17].Trim());
                 

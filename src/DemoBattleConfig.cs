@@ -1,4 +1,5 @@
 using System ;
+using System . Globalization ;
 using System . Collections . Generic ;
 using System . Text ;
 using System . IO ;
@@ -116,9 +117,9 @@ public class DemoBattleConfig
 			    for (int j = 0; j < spstr.Length; j++)
 			    {
 				    // An empty element leaves 0 at that index, so "1.5,,3" gives [1.5, 0, 3].
-				    // Values are parsed with the current culture.
+				    // Values are parsed with the invariant culture.
 				    if (spstr[j] == string.Empty) continue;
-				    v.epAddTicks[j] = Convert.ToSingle(spstr[j].Trim());
+				    v.epAddTicks[j] = Convert.ToSingle(spstr[j].Trim(), CultureInfo.InvariantCulture);
 			    }
                 if (sp[7] == string.Empty)
 			    {

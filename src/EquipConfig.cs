@@ -1,4 +1,5 @@
 using System ;
+using System . Globalization ;
 using System . Collections . Generic ;
 using System . Text ;
 using System . IO ;
@@ -148,8 +149,8 @@ public class EquipConfig
 			    for (int j = 0; j < spstr.Length; j++)
 			    {
 				    if (spstr[j] == string.Empty) continue;
-				    // Convert.ToSingle follows the current culture's decimal separator.
-				    v.propValues[j] = Convert.ToSingle(spstr[j].Trim());
+				    // Parsed with the invariant culture: the decimal separator is a dot.
+				    v.propValues[j] = Convert.ToSingle(spstr[j].Trim(), CultureInfo.InvariantCulture);
 			    }
                 if (sp[7] == string.Empty)
 			    {
@@ -163,7 +164,7 @@ public class EquipConfig
 			    for (int j = 0; j < spstr.Length; j++)
 			    {
 				    if (spstr[j] == string.Empty) continue;
-				    v.enchantValues[j] = Convert.ToSingle(spstr[j].Trim());
+				    v.enchantValues[j] = Convert.ToSingle(spstr[j].Trim(), CultureInfo.InvariantCulture);
 			    }
                 if (sp[8] == string.Empty)
 			    {

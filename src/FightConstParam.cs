@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 
 /// <summary>
@@ -65,7 +66,7 @@ public class FightConstParam
 				//id  常量参数id
 				me.id = Convert.ToInt32(  (fields[0] == string.Empty) ? "0" : fields[0].Trim());
 				//constparameter  常量参数
-				me.constparameter = Convert.ToDouble(  (fields[1] == string.Empty) ? "0" : fields[1].Trim());
+				me.constparameter = Convert.ToDouble(  (fields[1] == string.Empty) ? "0" : fields[1].Trim(), CultureInfo.InvariantCulture);
 				//explanation  说明
 				me.explanation = fields[2];
 				FightConstParam.dic.Add(me.id, me);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 
 /// <summary>
@@ -120,9 +121,9 @@ public class FigureUnitConfig
 				//resType  资源类型（0：Sprite；1：表现性模型资源）
 				me.resType = Convert.ToInt32(  (fields[5] == string.Empty) ? "0" : fields[5].Trim());
 				//uiScale  UI界面的缩放倍乘
-				me.uiScale = Convert.ToDouble(  (fields[6] == string.Empty) ? "0" : fields[6].Trim());
+				me.uiScale = Convert.ToDouble(  (fields[6] == string.Empty) ? "0" : fields[6].Trim(), CultureInfo.InvariantCulture);
 				//battleScale  战斗逻辑界面的缩放倍乘
-				me.battleScale = Convert.ToDouble(  (fields[7] == string.Empty) ? "0" : fields[7].Trim());
+				me.battleScale = Convert.ToDouble(  (fields[7] == string.Empty) ? "0" : fields[7].Trim(), CultureInfo.InvariantCulture);
 				//skillIds  所携带技能列表
 				strs=(fields[8] == string.Empty) ? new string[0] : fields[8].Split(',');
 				me.skillIds = new int[strs.Length];
@@ -134,7 +135,7 @@ public class FigureUnitConfig
 					me.skillIds[j] = Convert.ToInt32(strs[j].Trim());
 				}
 				//moveSpeed  移动速度
-				me.moveSpeed = Convert.ToDouble(  (fields[9] == string.Empty) ? "0" : fields[9].Trim());
+				me.moveSpeed = Convert.ToDouble(  (fields[9] == string.Empty) ? "0" : fields[9].Trim(), CultureInfo.InvariantCulture);
 				//unitSize  单位大小
 				strs=(fields[10] == string.Empty) ? new string[0] : fields[10].Split(',');
 				me.unitSize = new int[strs.Length];
@@ -151,9 +152,9 @@ public class FigureUnitConfig
 				for (int j=0;j<strs.Length;j++)
 				{
 					if(strs[j]==string.Empty) continue;
-					// Convert.ToSingle parses with the current culture, so the decimal separator
-					// follows the device setting.
-					me.topAnchor[j] = Convert.ToSingle(strs[j].Trim());
+					// Parsed with the invariant culture, so the decimal separator is a dot whatever
+					// the device setting.
+					me.topAnchor[j] = Convert.ToSingle(strs[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				//topLeftAnchor  左上对齐战场区域的锚点偏移
 				strs=(fields[12] == string.Empty) ? new string[0] : fields[12].Split(',');
@@ -162,7 +163,7 @@ public class FigureUnitConfig
 				for (int j=0;j<strs.Length;j++)
 				{
 					if(strs[j]==string.Empty) continue;
-					me.topLeftAnchor[j] = Convert.ToSingle(strs[j].Trim());
+					me.topLeftAnchor[j] = Convert.ToSingle(strs[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				//topRightAnchor  右上对齐战场区域的锚点偏移
 				strs=(fields[13] == string.Empty) ? new string[0] : fields[13].Split(',');
@@ -171,7 +172,7 @@ public class FigureUnitConfig
 				for (int j=0;j<strs.Length;j++)
 				{
 					if(strs[j]==string.Empty) continue;
-					me.topRightAnchor[j] = Convert.ToSingle(strs[j].Trim());
+					me.topRightAnchor[j] = Convert.ToSingle(strs[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				//leftAnchor  左部对齐战场区域的锚点偏移
 				strs=(fields[14] == string.Empty) ? new string[0] : fields[14].Split(',');
@@ -180,7 +181,7 @@ public class FigureUnitConfig
 				for (int j=0;j<strs.Length;j++)
 				{
 					if(strs[j]==string.Empty) continue;
-					me.leftAnchor[j] = Convert.ToSingle(strs[j].Trim());
+					me.leftAnchor[j] = Convert.ToSingle(strs[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				//rightAnchor  右部对齐战场区域的锚点偏移
 				strs=(fields[15] == string.Empty) ? new string[0] : fields[15].Split(',');
@@ -189,7 +190,7 @@ public class FigureUnitConfig
 				for (int j=0;j<strs.Length;j++)
 				{
 					if(strs[j]==string.Empty) continue;
-					me.rightAnchor[j] = Convert.ToSingle(strs[j].Trim());
+					me.rightAnchor[j] = Convert.ToSingle(strs[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				//midAnchor  中部对齐战场区域的锚点偏移
 				strs=(fields[16] == string.Empty) ? new string[0] : fields[16].Split(',');
@@ -198,7 +199,7 @@ public class FigureUnitConfig
 				for (int j=0;j<strs.Length;j++)
 				{
 					if(strs[j]==string.Empty) continue;
-					me.midAnchor[j] = Convert.ToSingle(strs[j].Trim());
+					me.midAnchor[j] = Convert.ToSingle(strs[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				strs=(fields[17] == string.Empty) ? new string[0] : fields[17].Split(',');
 				me.unitInitPos = new int[strs.Length];

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 
 /// <summary>
@@ -138,7 +139,7 @@ public class GuildInitConfig
 				//MercenaryRecall  雇佣小兵每回合回收数量
 				me.MercenaryRecall = Convert.ToInt32(  (fields[16] == string.Empty) ? "0" : fields[16].Trim());
 				//PumpedInfo  体力控制条件(军团中体力为0，但体力上限>=此值)
-				me.PumpedInfo = Convert.ToDouble(  (fields[17] == string.Empty) ? "0" : fields[17].Trim());
+				me.PumpedInfo = Convert.ToDouble(  (fields[17] == string.Empty) ? "0" : fields[17].Trim(), CultureInfo.InvariantCulture);
 				//DumpQueueMoney  领取普通奖励要求的军团等级
 				me.DumpQueueMoney = Convert.ToInt32(  (fields[18] == string.Empty) ? "0" : fields[18].Trim());
 				//GetDumpQueueMoney  领取高级奖励需要的军团等级

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityFramework.Entity;
 using UnityFramework.Resource;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// One hero grade row with four list columns.
@@ -98,9 +99,9 @@ public class HeroGradeConfig
 				{
 					if(split_config_propValues[j] == string.Empty )
 						continue;
-					// Convert.ToSingle parses with the current culture, so the decimal separator
-					// in values like "0.5" must match it.
-					config.propValues[j] = Convert.ToSingle(split_config_propValues[j].Trim());
+					// Parsed with the invariant culture, so values like "0.5" read the same
+					// whatever the device's locale.
+					config.propValues[j] = Convert.ToSingle(split_config_propValues[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				if( splits[4] == string.Empty )
 				{

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityFramework.Entity;
 using UnityFramework.Resource;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// One hero star row; propIDs and propGrows are parsed as separate lists.
@@ -99,8 +100,8 @@ public class HeroStarConfig
 				{
 					if(split_config_propGrows[j] == string.Empty )
 						continue;
-					// Convert.ToSingle uses the current culture's decimal separator.
-					config.propGrows[j] = Convert.ToSingle(split_config_propGrows[j].Trim());
+					// Parsed with the invariant culture: the decimal separator is a dot.
+					config.propGrows[j] = Convert.ToSingle(split_config_propGrows[j].Trim(), CultureInfo.InvariantCulture);
 				}
 				config.upgradeItemID = Convert.ToInt32(splits[4] == string.Empty ? "0" : splits[4].Trim());
 				config.upgradeItemCount = Convert.ToInt32(splits[5] == string.Empty ? "0" : splits[5].Trim());

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityFramework.Entity;
 using UnityFramework.Resource;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// One skill row of 32 columns. Empty numeric fields read 0, empty bool fields false, empty lists
@@ -120,7 +121,7 @@ public class ImpSkillConfig
 					config.bulletIds[j] = Convert.ToInt32(split_config_bulletIds[j].Trim());
 				}
 				config.targetsToBullets = (splits[7] == string.Empty ? 0 : splits[7].Trim() == "1" ? 1 : 0) == 1;
-				config.buffHitRate = Convert.ToDouble(splits[8] == string.Empty ? "0" : splits[8].Trim());
+				config.buffHitRate = Convert.ToDouble(splits[8] == string.Empty ? "0" : splits[8].Trim(), CultureInfo.InvariantCulture);
 				if( splits[9] == string.Empty )
 				{
 					tmp = string.Empty;
@@ -158,21 +159,21 @@ public class ImpSkillConfig
 				config.isAdvanceImpSkill = (splits[13] == string.Empty ? 0 : splits[13].Trim() == "1" ? 1 : 0) == 1;
 				config.targetSelectorId = Convert.ToInt32(splits[14] == string.Empty ? "0" : splits[14].Trim());
 				config.canBreak = (splits[15] == string.Empty ? 0 : splits[15].Trim() == "1" ? 1 : 0) == 1;
-				config.skillConst = Convert.ToDouble(splits[16] == string.Empty ? "0" : splits[16].Trim());
-				config.skillBaseHurt = Convert.ToDouble(splits[17] == string.Empty ? "0" : splits[17].Trim());
-				config.skillPerValue = Convert.ToDouble(splits[18] == string.Empty ? "0" : splits[18].Trim());
-				config.skillVam = Convert.ToDouble(splits[19] == string.Empty ? "0" : splits[19].Trim());
-				config.skillEPRet = Convert.ToDouble(splits[20] == string.Empty ? "0" : splits[20].Trim());
-				config.targetEPRet = Convert.ToDouble(splits[21] == string.Empty ? "0" : splits[21].Trim());
+				config.skillConst = Convert.ToDouble(splits[16] == string.Empty ? "0" : splits[16].Trim(), CultureInfo.InvariantCulture);
+				config.skillBaseHurt = Convert.ToDouble(splits[17] == string.Empty ? "0" : splits[17].Trim(), CultureInfo.InvariantCulture);
+				config.skillPerValue = Convert.ToDouble(splits[18] == string.Empty ? "0" : splits[18].Trim(), CultureInfo.InvariantCulture);
+				config.skillVam = Convert.ToDouble(splits[19] == string.Empty ? "0" : splits[19].Trim(), CultureInfo.InvariantCulture);
+				config.skillEPRet = Convert.ToDouble(splits[20] == string.Empty ? "0" : splits[20].Trim(), CultureInfo.InvariantCulture);
+				config.targetEPRet = Convert.ToDouble(splits[21] == string.Empty ? "0" : splits[21].Trim(), CultureInfo.InvariantCulture);
 				config.skillAddHp = (splits[22] == string.Empty ? 0 : splits[22].Trim() == "1" ? 1 : 0) == 1;
 				config.ImpSkillTriggerCondtionId = Convert.ToInt32(splits[23] == string.Empty ? "0" : splits[23].Trim());
 				config.exceptTargets = (splits[24] == string.Empty ? 0 : splits[24].Trim() == "1" ? 1 : 0) == 1;
 				config.callUnitFigureId = Convert.ToInt32(splits[25] == string.Empty ? "0" : splits[25].Trim());
-				config.callUnitAttriFixed = Convert.ToDouble(splits[26] == string.Empty ? "0" : splits[26].Trim());
+				config.callUnitAttriFixed = Convert.ToDouble(splits[26] == string.Empty ? "0" : splits[26].Trim(), CultureInfo.InvariantCulture);
 				config.callUnitEpEqualCaller = (splits[27] == string.Empty ? 0 : splits[27].Trim() == "1" ? 1 : 0) == 1;
 				config.canReplaceCaller = (splits[28] == string.Empty ? 0 : splits[28].Trim() == "1" ? 1 : 0) == 1;
 				config.triggerSkillId = Convert.ToInt32(splits[29] == string.Empty ? "0" : splits[29].Trim());
-				config.triggerRate = Convert.ToDouble(splits[30] == string.Empty ? "0" : splits[30].Trim());
+				config.triggerRate = Convert.ToDouble(splits[30] == string.Empty ? "0" : splits[30].Trim(), CultureInfo.InvariantCulture);
 				config.triTriggerCond = Convert.ToInt32(splits[31] == string.Empty ? "0" : splits[31].Trim());
 				// A repeated id throws; the catch logs it, skips OnConfLoaded, and keeps the rows
 				// added so far.

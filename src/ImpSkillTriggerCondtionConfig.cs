@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using UnityFramework.Entity;
 using UnityFramework.Resource;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// One trigger condition row; hpOperator and hpValue read 0 when empty.
@@ -62,7 +63,7 @@ public class ImpSkillTriggerCondtionConfig
 				ImpSkillTriggerCondtionConfig config = new ImpSkillTriggerCondtionConfig();
 				config.id = Convert.ToInt32(splits[0] == string.Empty ? "0" : splits[0].Trim());
 				config.hpOperator = Convert.ToInt32(splits[1] == string.Empty ? "0" : splits[1].Trim());
-				config.hpValue = Convert.ToDouble(splits[2] == string.Empty ? "0" : splits[2].Trim());
+				config.hpValue = Convert.ToDouble(splits[2] == string.Empty ? "0" : splits[2].Trim(), CultureInfo.InvariantCulture);
 				// A repeated id throws and skips OnConfLoaded.
 				dic.Add(config.id, config);
 				arr.Add(config);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -80,6 +81,29 @@ public class TableTests : IDisposable
         Assert.False(DialogueConfig.dic[1].bRight);
         Assert.False(DialogueConfig.dic[2].isHero);
         Assert.False(DialogueConfig.dic[2].bRight);
+    }
+
+    [Fact]
+    public void DecimalsReadWithADotUnderACommaLocale()
+    {
+        Table("CampConfig.dk", "1,camp,1.5,,,0,0,0,0.25,,,,,icon,2.5\\u2c-0.75,box,,0\n");
+        CultureInfo device = CultureInfo.CurrentCulture;
+        CultureInfo comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
+        comma.NumberFormat.NumberDecimalSeparator = ",";
+        comma.NumberFormat.NumberGroupSeparator = ".";
+        CultureInfo.CurrentCulture = comma;
+        try
+        {
+            CampConfig.Load();
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = device;
+        }
+
+        Assert.Equal(1.5, CampConfig.dic[1].combatParamA);
+        Assert.Equal(0.25, CampConfig.dic[1].heroRate);
+        Assert.Equal(new[] { 2.5f, -0.75f }, CampConfig.dic[1].stagePos);
     }
 
     [Fact]
