@@ -21,136 +21,136 @@ class ClientInvoker
         switch (cmd.Opcode)
         {
         case 1:
-            cmdImpl.PlayerAuth((string)arg.GetString());
+            cmdImpl.PlayerAuth(arg.GetString());
             break;
         case 2:
             // Opcodes 2, 4 and 6 carry the same FullPlayerWrap payload; only the handler differs.
             cmdImpl.PlayerLogin((FullPlayerWrap)PackUtil.Unpack(typeof(FullPlayerWrap), arg));
             break;
         case 3:
-            cmdImpl.PlayerAuthError((int)arg.GetInt());
+            cmdImpl.PlayerAuthError(arg.GetInt());
             break;
         case 4:
             cmdImpl.PlayerEnterCreate((FullPlayerWrap)PackUtil.Unpack(typeof(FullPlayerWrap), arg));
             break;
         case 5:
-            cmdImpl.PlayerError((string)arg.GetString());
+            cmdImpl.PlayerError(arg.GetString());
             break;
         case 6:
             cmdImpl.PlayerReconnect((FullPlayerWrap)PackUtil.Unpack(typeof(FullPlayerWrap), arg));
             break;
         case 10:
-            cmdImpl.PlayerUpdateGold((long)arg.GetLong());
+            cmdImpl.PlayerUpdateGold(arg.GetLong());
             break;
         case 11:
-            cmdImpl.PlayerUpdateCoin((long)arg.GetLong());
+            cmdImpl.PlayerUpdateCoin(arg.GetLong());
             break;
         case 12:
             // The first int read becomes the first parameter and the second int the second.
-            cmdImpl.PlayerUpdateLevelExp((int)arg.GetInt(),(int)arg.GetInt());
+            cmdImpl.PlayerUpdateLevelExp(arg.GetInt(),arg.GetInt());
             break;
         case 15:
-            cmdImpl.PlayerUpdateVIP((int)arg.GetInt(),(int)arg.GetInt());
+            cmdImpl.PlayerUpdateVIP(arg.GetInt(),arg.GetInt());
             break;
         case 20:
             // Cases 20 to 27 and several later ones share this layout: an int followed by a long.
-            cmdImpl.PlayerUpdateVigor((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerUpdateVigor(arg.GetInt(),arg.GetLong());
             break;
         case 21:
-            cmdImpl.PlayerUpdateSP((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerUpdateSP(arg.GetInt(),arg.GetLong());
             break;
         case 22:
-            cmdImpl.PlayerDailyVigor((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyVigor(arg.GetInt(),arg.GetLong());
             break;
         case 23:
-            cmdImpl.PlayerDailyRaid((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyRaid(arg.GetInt(),arg.GetLong());
             break;
         case 24:
-            cmdImpl.PlayerDailyCoin((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyCoin(arg.GetInt(),arg.GetLong());
             break;
         case 25:
-            cmdImpl.PlayerDailyPVE1((int)arg.GetInt(),(int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyPVE1(arg.GetInt(),arg.GetInt(),arg.GetLong());
             break;
         case 26:
-            cmdImpl.PlayerDailyPVE2((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyPVE2(arg.GetInt(),arg.GetLong());
             break;
         case 27:
-            cmdImpl.PlayerDailyArena((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyArena(arg.GetInt(),arg.GetLong());
             break;
         case 28:
-            cmdImpl.PlayerUpdatePvpScore((int)arg.GetInt());
+            cmdImpl.PlayerUpdatePvpScore(arg.GetInt());
             break;
         case 29:
-            cmdImpl.PlayerUpdateCampScore((int)arg.GetInt());
+            cmdImpl.PlayerUpdateCampScore(arg.GetInt());
             break;
 		case 30:
-			cmdImpl.PlayerUpdatePVPCount((int)arg.GetInt(),(long)arg.GetLong());
+			cmdImpl.PlayerUpdatePVPCount(arg.GetInt(),arg.GetLong());
 			break;
         case 31:
-            cmdImpl.PlayerDailySP((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailySP(arg.GetInt(),arg.GetLong());
             break;
         case 32:
-            cmdImpl.PlayerDailyArenaCD((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyArenaCD(arg.GetInt(),arg.GetLong());
             break;
         case 33:
-            cmdImpl.PlayerDailyRaidReset((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerDailyRaidReset(arg.GetInt(),arg.GetLong());
             break;
         case 34:
-            cmdImpl.PlayerUpdateMonthCard((int)arg.GetInt());
+            cmdImpl.PlayerUpdateMonthCard(arg.GetInt());
             break;
         case 35:
-            cmdImpl.PlayerUpdateChatCount((int)arg.GetInt(),(long)arg.GetLong());
+            cmdImpl.PlayerUpdateChatCount(arg.GetInt(),arg.GetLong());
             break;
         case 36:
-            cmdImpl.PlayerUpdateGuildStatus((bool)arg.GetBool(),(long)arg.GetLong());
+            cmdImpl.PlayerUpdateGuildStatus(arg.GetBool(),arg.GetLong());
             break;
         case 37:
-            cmdImpl.PlayerUpdateGuildMoney((int)arg.GetInt());
+            cmdImpl.PlayerUpdateGuildMoney(arg.GetInt());
             break;
         case 38:
             // One int, then two longs that map to the second and third parameters in read order.
-            cmdImpl.PlayerUpdateGuildInTime((int)arg.GetInt(),(long)arg.GetLong(),(long)arg.GetLong());
+            cmdImpl.PlayerUpdateGuildInTime(arg.GetInt(),arg.GetLong(),arg.GetLong());
             break;
         case 39:
-            cmdImpl.PlayerUpdateGuildOutTime((int)arg.GetInt(),(long)arg.GetLong(),(long)arg.GetLong());
+            cmdImpl.PlayerUpdateGuildOutTime(arg.GetInt(),arg.GetLong(),arg.GetLong());
             break;
         case 40:
             cmdImpl.PlayerUpdateGuildApply((long[])PackUtil.Unpack(typeof(long[]), arg));
             break;
         case 41:
             // The int and the long come before the long array, so the array is decoded last.
-            cmdImpl.PlayerUpdateWorship((int)arg.GetInt(),(long)arg.GetLong(),(long[])PackUtil.Unpack(typeof(long[]), arg));
+            cmdImpl.PlayerUpdateWorship(arg.GetInt(),arg.GetLong(),(long[])PackUtil.Unpack(typeof(long[]), arg));
             break;
         case 42:
             cmdImpl.PlayerUpdateHirePlayerUids((long[])PackUtil.Unpack(typeof(long[]), arg));
             break;
         case 50:
-            cmdImpl.PlayerSyncTime((long)arg.GetLong());
+            cmdImpl.PlayerSyncTime(arg.GetLong());
             break;
         case 51:
-            cmdImpl.PlayerResetName((string)arg.GetString());
+            cmdImpl.PlayerResetName(arg.GetString());
             break;
         case 52:
-            cmdImpl.PlayerAttachAccount((string)arg.GetString());
+            cmdImpl.PlayerAttachAccount(arg.GetString());
             break;
         case 53:
-            cmdImpl.PlayerRechargeResp((int)arg.GetInt(),(int)arg.GetInt(),(int)arg.GetInt());
+            cmdImpl.PlayerRechargeResp(arg.GetInt(),arg.GetInt(),arg.GetInt());
             break;
         case 54:
-            cmdImpl.PlayerResetIcon((string)arg.GetString());
+            cmdImpl.PlayerResetIcon(arg.GetString());
             break;
         case 55:
             // No payload: nothing is read from the packet. The same holds for 983, 986 and 1408.
             cmdImpl.PlayerResetDaily();
             break;
         case 80:
-            cmdImpl.BuyCoinSuc((int)arg.GetInt(),(int)arg.GetInt());
+            cmdImpl.BuyCoinSuc(arg.GetInt(),arg.GetInt());
             break;
         case 90:
             cmdImpl.PlayerResetSigns((SignedWrap[])PackUtil.Unpack(typeof(SignedWrap[]), arg));
             break;
         case 91:
-            cmdImpl.PlayerSign((int)arg.GetInt(),(int)arg.GetInt());
+            cmdImpl.PlayerSign(arg.GetInt(),arg.GetInt());
             break;
         case 100:
             cmdImpl.HeroAddOrUpdate((HeroWrap[])PackUtil.Unpack(typeof(HeroWrap[]), arg));
@@ -173,10 +173,10 @@ class ClientInvoker
         case 200:
             // Four fields in this fixed order: int, hero array, battle bonus, hired hero. Each
             // Unpack consumes its whole structure before the next begins.
-            cmdImpl.BattleStart((int)arg.GetInt(),(HeroWrap[])PackUtil.Unpack(typeof(HeroWrap[]), arg),(BattleBonusWrap)PackUtil.Unpack(typeof(BattleBonusWrap), arg),(HireHeroWrap)PackUtil.Unpack(typeof(HireHeroWrap), arg));
+            cmdImpl.BattleStart(arg.GetInt(),(HeroWrap[])PackUtil.Unpack(typeof(HeroWrap[]), arg),(BattleBonusWrap)PackUtil.Unpack(typeof(BattleBonusWrap), arg),(HireHeroWrap)PackUtil.Unpack(typeof(HireHeroWrap), arg));
             break;
         case 201:
-            cmdImpl.BattleWin((int)arg.GetInt(),(BattleBonusWrap)PackUtil.Unpack(typeof(BattleBonusWrap), arg));
+            cmdImpl.BattleWin(arg.GetInt(),(BattleBonusWrap)PackUtil.Unpack(typeof(BattleBonusWrap), arg));
             break;
         case 300:
             // Two HeroWrap structures decoded back to back; the first one unpacked goes to the
@@ -190,7 +190,7 @@ class ClientInvoker
             cmdImpl.HeroStarUpSuc((HeroWrap)PackUtil.Unpack(typeof(HeroWrap), arg),(HeroWrap)PackUtil.Unpack(typeof(HeroWrap), arg));
             break;
         case 303:
-            cmdImpl.HeroSkillUpSuc((long)arg.GetLong(),(int)arg.GetInt());
+            cmdImpl.HeroSkillUpSuc(arg.GetLong(),arg.GetInt());
             break;
         case 400:
             cmdImpl.ArenaTeamCreate((ArenaWrap)PackUtil.Unpack(typeof(ArenaWrap), arg));
@@ -200,10 +200,10 @@ class ClientInvoker
             break;
         case 402:
             // The whole battle report is decoded before the trailing long and bool are read.
-            cmdImpl.ArenaPlayBattle((BattleReport)PackUtil.Unpack(typeof(BattleReport), arg),(long)arg.GetLong(),(bool)arg.GetBool());
+            cmdImpl.ArenaPlayBattle((BattleReport)PackUtil.Unpack(typeof(BattleReport), arg),arg.GetLong(),arg.GetBool());
             break;
         case 403:
-            cmdImpl.ArenaAddReport((BattleReportInfo)PackUtil.Unpack(typeof(BattleReportInfo), arg),(long)arg.GetLong());
+            cmdImpl.ArenaAddReport((BattleReportInfo)PackUtil.Unpack(typeof(BattleReportInfo), arg),arg.GetLong());
             break;
         case 404:
             cmdImpl.ArenaTops((ArenaWrap[])PackUtil.Unpack(typeof(ArenaWrap[]), arg));
@@ -215,16 +215,16 @@ class ClientInvoker
             cmdImpl.RemoveTask((int[])PackUtil.Unpack(typeof(int[]), arg));
             break;
         case 410:
-            cmdImpl.ArenaRankTopup((int)arg.GetInt(),(int)arg.GetInt(),(int)arg.GetInt());
+            cmdImpl.ArenaRankTopup(arg.GetInt(),arg.GetInt(),arg.GetInt());
             break;
         case 411:
-            cmdImpl.ArenaRankUpdate((int)arg.GetInt());
+            cmdImpl.ArenaRankUpdate(arg.GetInt());
             break;
         case 420:
-            cmdImpl.ArenaTeamNotifyIdChange((int)arg.GetInt());
+            cmdImpl.ArenaTeamNotifyIdChange(arg.GetInt());
             break;
         case 500:
-            cmdImpl.EquipEnhanceSucc((int)arg.GetInt());
+            cmdImpl.EquipEnhanceSucc(arg.GetInt());
             break;
         case 600:
             cmdImpl.GachaResult((GachaResultWrap)PackUtil.Unpack(typeof(GachaResultWrap), arg));
@@ -245,7 +245,7 @@ class ClientInvoker
             cmdImpl.CampReset((CampTeamWrap[])PackUtil.Unpack(typeof(CampTeamWrap[]), arg));
             break;
         case 703:
-            cmdImpl.CampGetBonus((int)arg.GetInt(),(BonusWrap)PackUtil.Unpack(typeof(BonusWrap), arg));
+            cmdImpl.CampGetBonus(arg.GetInt(),(BonusWrap)PackUtil.Unpack(typeof(BonusWrap), arg));
             break;
         case 800:
             cmdImpl.ShopUpdate((ShopWrap[])PackUtil.Unpack(typeof(ShopWrap[]), arg));
@@ -260,7 +260,7 @@ class ClientInvoker
             cmdImpl.PostNewsTickerMsg((NewsTickerMsgWrap[])PackUtil.Unpack(typeof(NewsTickerMsgWrap[]), arg));
             break;
         case 950:
-            cmdImpl.UpdateRuneFragPower((int)arg.GetInt(),(int)arg.GetInt());
+            cmdImpl.UpdateRuneFragPower(arg.GetInt(),arg.GetInt());
             break;
         case 951:
             // A rune array, then an int array; opcode 953 uses the same layout.
@@ -271,13 +271,13 @@ class ClientInvoker
             break;
         case 980:
             // This payload starts with a double, not an int, and the BossDamWrap follows it.
-            cmdImpl.BossUpdateHp((double)arg.GetDouble(),(BossDamWrap)PackUtil.Unpack(typeof(BossDamWrap), arg));
+            cmdImpl.BossUpdateHp(arg.GetDouble(),(BossDamWrap)PackUtil.Unpack(typeof(BossDamWrap), arg));
             break;
         case 981:
             cmdImpl.BossPlayBattle((BossBattleReport)PackUtil.Unpack(typeof(BossBattleReport), arg));
             break;
         case 982:
-            cmdImpl.BossBoost((int)arg.GetInt(),(long)arg.GetLong(),(int)arg.GetInt());
+            cmdImpl.BossBoost(arg.GetInt(),arg.GetLong(),arg.GetInt());
             break;
         case 983:
             cmdImpl.BossRevive();
@@ -295,13 +295,13 @@ class ClientInvoker
             cmdImpl.ActivityAddOrUpdate((ActivityWrap[])PackUtil.Unpack(typeof(ActivityWrap[]), arg));
             break;
         case 992:
-            cmdImpl.ActivityRecvAward((long)arg.GetLong(),(int)arg.GetInt(),(ActivityGradeWrap)PackUtil.Unpack(typeof(ActivityGradeWrap), arg));
+            cmdImpl.ActivityRecvAward(arg.GetLong(),arg.GetInt(),(ActivityGradeWrap)PackUtil.Unpack(typeof(ActivityGradeWrap), arg));
             break;
 		case 1301:
 			cmdImpl.ActiveSystemList((ActSystemWrap[])PackUtil.Unpack(typeof(ActSystemWrap[]), arg));
 				break;
         case 1400:
-            cmdImpl.createGuild((int)arg.GetInt(),(GuildWrap)PackUtil.Unpack(typeof(GuildWrap), arg));
+            cmdImpl.createGuild(arg.GetInt(),(GuildWrap)PackUtil.Unpack(typeof(GuildWrap), arg));
             break;
         case 1401:
             cmdImpl.getGuildList((GuildWrap[])PackUtil.Unpack(typeof(GuildWrap[]), arg),(long[])PackUtil.Unpack(typeof(long[]), arg));
@@ -320,7 +320,7 @@ class ClientInvoker
             cmdImpl.worshipAward((int[])PackUtil.Unpack(typeof(int[]), arg),(int[])PackUtil.Unpack(typeof(int[]), arg));
             break;
         case 1406:
-             cmdImpl.mercenaryReward((long)arg.GetLong(),(long)arg.GetLong());
+             cmdImpl.mercenaryReward(arg.GetLong(),arg.GetLong());
             break;
         case 1407:
             cmdImpl.updateHireHeros((HireHeroWrap[])PackUtil.Unpack(typeof(HireHeroWrap[]), arg));
@@ -338,7 +338,7 @@ class ClientInvoker
             cmdImpl.updateGuildPVEGroupId((int[])PackUtil.Unpack(typeof(int[]), arg));
             break;
         case 1503:
-            cmdImpl.guildBtStartCheck((bool)arg.GetBool(),(long)arg.GetLong());
+            cmdImpl.guildBtStartCheck(arg.GetBool(),arg.GetLong());
             break;
         case 1504:
             cmdImpl.updateGuildDropItem((GuildDropItemWrap[])PackUtil.Unpack(typeof(GuildDropItemWrap[]), arg));
@@ -354,50 +354,50 @@ class ClientInvoker
             break;
         case 2000:
             // Two strings; the first one read maps to the first parameter.
-            platImpl.Login360Resp((string)arg.GetString(),(string)arg.GetString());
+            platImpl.Login360Resp(arg.GetString(),arg.GetString());
             break;
 		case 2100:
-			platImpl.LoginWanResp((string)arg.GetString());
+			platImpl.LoginWanResp(arg.GetString());
 			break;
 		case 2200:
-			platImpl.LoginZQResp((string)arg.GetString());
+			platImpl.LoginZQResp(arg.GetString());
 			break;
 		case 2300:
-			platImpl.LoginDKResp((string)arg.GetString());
+			platImpl.LoginDKResp(arg.GetString());
 			break;
 		case 2400:
 			// Opcodes 2400, 2800, 2900, 3000 and 3100 carry a bool where the other login responses
 			// carry a string.
-			platImpl.LoginWDResp((bool)arg.GetBool());
+			platImpl.LoginWDResp(arg.GetBool());
 			break;
 		case 2500:
-			platImpl.LoginUCResp((string)arg.GetString());
+			platImpl.LoginUCResp(arg.GetString());
 			break;
 		case 2600:
-			platImpl.LoginOPPOResp((string)arg.GetString());
+			platImpl.LoginOPPOResp(arg.GetString());
 			break;
 		// Opcode 1000 is sent to the platform interface even though its value falls among the game
 		// opcodes. Its place in the switch does not affect dispatch.
 		case 1000:
-			platImpl.BuyGoodsMResp((string)arg.GetString());
+			platImpl.BuyGoodsMResp(arg.GetString());
 			break;
 		case 2700:
-			platImpl.LoginDLResp((string)arg.GetString());
+			platImpl.LoginDLResp(arg.GetString());
 			break;
 		case 2800:
-			platImpl.Login91Resp((bool)arg.GetBool());
+			platImpl.Login91Resp(arg.GetBool());
 			break;
 		case 2900:
-			platImpl.LoginAZResp((bool)arg.GetBool());
+			platImpl.LoginAZResp(arg.GetBool());
 			break;
 		case 3000:
-			platImpl.LoginLDResp((bool)arg.GetBool());
+			platImpl.LoginLDResp(arg.GetBool());
 			break;
 		case 3100:
-			platImpl.LoginMiResp((bool)arg.GetBool());
+			platImpl.LoginMiResp(arg.GetBool());
 			break;
 		case 3200:
-			platImpl.LoginKSResp((string)arg.GetString());
+			platImpl.LoginKSResp(arg.GetString());
 			break;
         }
     }
