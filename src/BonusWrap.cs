@@ -88,27 +88,27 @@ internal class BonusWrap : Wrapper
 
 	public override void Decode(Packet pack)
 	{
-		this.bonusTypes = new int[(int)pack.GetShort()];
+		this.bonusTypes = new int[pack.GetShort()];
 		for (int i = 0; i < this.bonusTypes.Length; i++)
 		{
 			this.bonusTypes[i] = pack.GetInt();
 		}
-		this.bonusCounts = new int[(int)pack.GetShort()];
+		this.bonusCounts = new int[pack.GetShort()];
 		for (int j = 0; j < this.bonusCounts.Length; j++)
 		{
 			this.bonusCounts[j] = pack.GetInt();
 		}
-		this.itemIDs = new int[(int)pack.GetShort()];
+		this.itemIDs = new int[pack.GetShort()];
 		for (int k = 0; k < this.itemIDs.Length; k++)
 		{
 			this.itemIDs[k] = pack.GetInt();
 		}
-		this.itemCounts = new int[(int)pack.GetShort()];
+		this.itemCounts = new int[pack.GetShort()];
 		for (int l = 0; l < this.itemCounts.Length; l++)
 		{
 			this.itemCounts[l] = pack.GetInt();
 		}
-		this.heroIDs = new int[(int)pack.GetShort()];
+		this.heroIDs = new int[pack.GetShort()];
 		for (int m = 0; m < this.heroIDs.Length; m++)
 		{
 			this.heroIDs[m] = pack.GetInt();

@@ -63,14 +63,14 @@ internal class BossBattleReport : Wrapper
 		this.bossUID = pack.GetLong();
 		this.bossHP = pack.GetDouble();
 		this.isWin = pack.GetBool();
-		this.reportSkills = new BattleReportSkill[(int)pack.GetShort()];
+		this.reportSkills = new BattleReportSkill[pack.GetShort()];
 		for (int i = 0; i < this.reportSkills.Length; i++)
 		{
 			BattleReportSkill battleReportSkill = new BattleReportSkill();
 			battleReportSkill.Decode(pack);
 			this.reportSkills[i] = battleReportSkill;
 		}
-		this.reportEffect = new BattleReportEffect[(int)pack.GetShort()];
+		this.reportEffect = new BattleReportEffect[pack.GetShort()];
 		for (int j = 0; j < this.reportEffect.Length; j++)
 		{
 			BattleReportEffect battleReportEffect = new BattleReportEffect();

@@ -70,7 +70,7 @@ internal class BossWrap : Wrapper
 		this.bossStarted = pack.GetBool();
 		this.killer = new BossDamWrap();
 		this.killer.Decode(pack);
-		this.topTen = new BossDamWrap[(int)pack.GetShort()];
+		this.topTen = new BossDamWrap[pack.GetShort()];
 		for (int i = 0; i < this.topTen.Length; i++)
 		{
 			BossDamWrap bossDamWrap = new BossDamWrap();

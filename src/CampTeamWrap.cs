@@ -124,7 +124,7 @@ internal class CampTeamWrap : Wrapper
 		this.campID = pack.GetInt();
 		this.name = pack.GetString();
 		this.icon = pack.GetString();
-		this.heros = new HeroWrap[(int)pack.GetShort()];
+		this.heros = new HeroWrap[pack.GetShort()];
 		for (int i = 0; i < this.heros.Length; i++)
 		{
 			HeroWrap heroWrap = new HeroWrap();
@@ -133,27 +133,27 @@ internal class CampTeamWrap : Wrapper
 		}
 		this.cleared = pack.GetBool();
 		this.bonusGotten = pack.GetBool();
-		this.awardIDs = new int[(int)pack.GetShort()];
+		this.awardIDs = new int[pack.GetShort()];
 		for (int j = 0; j < this.awardIDs.Length; j++)
 		{
 			this.awardIDs[j] = pack.GetInt();
 		}
-		this.awardCounts = new int[(int)pack.GetShort()];
+		this.awardCounts = new int[pack.GetShort()];
 		for (int k = 0; k < this.awardCounts.Length; k++)
 		{
 			this.awardCounts[k] = pack.GetInt();
 		}
-		this.itemIDs = new int[(int)pack.GetShort()];
+		this.itemIDs = new int[pack.GetShort()];
 		for (int l = 0; l < this.itemIDs.Length; l++)
 		{
 			this.itemIDs[l] = pack.GetInt();
 		}
-		this.itemCounts = new int[(int)pack.GetShort()];
+		this.itemCounts = new int[pack.GetShort()];
 		for (int m = 0; m < this.itemCounts.Length; m++)
 		{
 			this.itemCounts[m] = pack.GetInt();
 		}
-		this.awardHeroIDs = new int[(int)pack.GetShort()];
+		this.awardHeroIDs = new int[pack.GetShort()];
 		for (int n = 0; n < this.awardHeroIDs.Length; n++)
 		{
 			this.awardHeroIDs[n] = pack.GetInt();

@@ -254,101 +254,101 @@ internal class FullPlayerWrap : Wrapper
 		this.player.Decode(pack);
 		// The array is sized from the count before any element is read, so each element's Decode
 		// consumes its own bytes in turn before the next count is read.
-		this.heros = new HeroWrap[(int)pack.GetShort()];
+		this.heros = new HeroWrap[pack.GetShort()];
 		for (int i = 0; i < this.heros.Length; i++)
 		{
 			HeroWrap heroWrap = new HeroWrap();
 			heroWrap.Decode(pack);
 			this.heros[i] = heroWrap;
 		}
-		this.items = new ItemWrap[(int)pack.GetShort()];
+		this.items = new ItemWrap[pack.GetShort()];
 		for (int j = 0; j < this.items.Length; j++)
 		{
 			ItemWrap itemWrap = new ItemWrap();
 			itemWrap.Decode(pack);
 			this.items[j] = itemWrap;
 		}
-		this.pveGroups = new PVEGroupWrap[(int)pack.GetShort()];
+		this.pveGroups = new PVEGroupWrap[pack.GetShort()];
 		for (int k = 0; k < this.pveGroups.Length; k++)
 		{
 			PVEGroupWrap pveGroupWrap = new PVEGroupWrap();
 			pveGroupWrap.Decode(pack);
 			this.pveGroups[k] = pveGroupWrap;
 		}
-		this.tasks = new TaskWrap[(int)pack.GetShort()];
+		this.tasks = new TaskWrap[pack.GetShort()];
 		for (int l = 0; l < this.tasks.Length; l++)
 		{
 			TaskWrap taskWrap = new TaskWrap();
 			taskWrap.Decode(pack);
 			this.tasks[l] = taskWrap;
 		}
-		this.teams = new TeamWrap[(int)pack.GetShort()];
+		this.teams = new TeamWrap[pack.GetShort()];
 		for (int m = 0; m < this.teams.Length; m++)
 		{
 			TeamWrap teamWrap = new TeamWrap();
 			teamWrap.Decode(pack);
 			this.teams[m] = teamWrap;
 		}
-		this.mails = new MailWrap[(int)pack.GetShort()];
+		this.mails = new MailWrap[pack.GetShort()];
 		for (int n = 0; n < this.mails.Length; n++)
 		{
 			MailWrap mailWrap = new MailWrap();
 			mailWrap.Decode(pack);
 			this.mails[n] = mailWrap;
 		}
-		this.gachas = new GachaWrap[(int)pack.GetShort()];
+		this.gachas = new GachaWrap[pack.GetShort()];
 		for (int o = 0; o < this.gachas.Length; o++)
 		{
 			GachaWrap gachaWrap = new GachaWrap();
 			gachaWrap.Decode(pack);
 			this.gachas[o] = gachaWrap;
 		}
-		this.pvpReports = new BattleReportInfo[(int)pack.GetShort()];
+		this.pvpReports = new BattleReportInfo[pack.GetShort()];
 		for (int p = 0; p < this.pvpReports.Length; p++)
 		{
 			BattleReportInfo battleReportInfo = new BattleReportInfo();
 			battleReportInfo.Decode(pack);
 			this.pvpReports[p] = battleReportInfo;
 		}
-		this.shops = new ShopWrap[(int)pack.GetShort()];
+		this.shops = new ShopWrap[pack.GetShort()];
 		for (int q = 0; q < this.shops.Length; q++)
 		{
 			ShopWrap shopWrap = new ShopWrap();
 			shopWrap.Decode(pack);
 			this.shops[q] = shopWrap;
 		}
-		this.campTeams = new CampTeamWrap[(int)pack.GetShort()];
+		this.campTeams = new CampTeamWrap[pack.GetShort()];
 		for (int r = 0; r < this.campTeams.Length; r++)
 		{
 			CampTeamWrap campTeamWrap = new CampTeamWrap();
 			campTeamWrap.Decode(pack);
 			this.campTeams[r] = campTeamWrap;
 		}
-		this.rechargedIDs = new int[(int)pack.GetShort()];
+		this.rechargedIDs = new int[pack.GetShort()];
 		for (int s = 0; s < this.rechargedIDs.Length; s++)
 		{
 			this.rechargedIDs[s] = pack.GetInt();
 		}
-		this.rechargedAmounts = new int[(int)pack.GetShort()];
+		this.rechargedAmounts = new int[pack.GetShort()];
 		for (int t = 0; t < this.rechargedAmounts.Length; t++)
 		{
 			this.rechargedAmounts[t] = pack.GetInt();
 		}
-		this.runes = new RuneWrap[(int)pack.GetShort()];
+		this.runes = new RuneWrap[pack.GetShort()];
 		for (int u = 0; u < this.runes.Length; u++)
 		{
 			RuneWrap runeWrap = new RuneWrap();
 			runeWrap.Decode(pack);
 			this.runes[u] = runeWrap;
 		}
-		this.castingRunes = new RuneWrap[(int)pack.GetShort()];
+		this.castingRunes = new RuneWrap[pack.GetShort()];
 		for (int v = 0; v < this.castingRunes.Length; v++)
 		{
 			RuneWrap castingRuneWrap = new RuneWrap();
 			castingRuneWrap.Decode(pack);
 			this.castingRunes[v] = castingRuneWrap;
 		}
-		this.hireHeros = new HireHeroWrap[(int)pack.GetShort()];
+		this.hireHeros = new HireHeroWrap[pack.GetShort()];
 		for (int w = 0; w < this.hireHeros.Length; w++)
 		{
 			HireHeroWrap hireHeroWrap = new HireHeroWrap();

@@ -104,32 +104,32 @@ internal class GachaResultWrap : Wrapper
 	/// </summary>
 	public override void Decode(Packet pack)
 	{
-		this.awardTypes = new int[(int)pack.GetShort()];
+		this.awardTypes = new int[pack.GetShort()];
 		for (int i = 0; i < this.awardTypes.Length; i++)
 		{
 			this.awardTypes[i] = pack.GetInt();
 		}
-		this.awardCounts = new int[(int)pack.GetShort()];
+		this.awardCounts = new int[pack.GetShort()];
 		for (int j = 0; j < this.awardCounts.Length; j++)
 		{
 			this.awardCounts[j] = pack.GetInt();
 		}
-		this.awardItems = new int[(int)pack.GetShort()];
+		this.awardItems = new int[pack.GetShort()];
 		for (int k = 0; k < this.awardItems.Length; k++)
 		{
 			this.awardItems[k] = pack.GetInt();
 		}
-		this.awardItemCounts = new int[(int)pack.GetShort()];
+		this.awardItemCounts = new int[pack.GetShort()];
 		for (int l = 0; l < this.awardItemCounts.Length; l++)
 		{
 			this.awardItemCounts[l] = pack.GetInt();
 		}
-		this.awardHeros = new int[(int)pack.GetShort()];
+		this.awardHeros = new int[pack.GetShort()];
 		for (int m = 0; m < this.awardHeros.Length; m++)
 		{
 			this.awardHeros[m] = pack.GetInt();
 		}
-		this.awardHeroExist = new bool[(int)pack.GetShort()];
+		this.awardHeroExist = new bool[pack.GetShort()];
 		for (int n = 0; n < this.awardHeroExist.Length; n++)
 		{
 			this.awardHeroExist[n] = pack.GetBool();

@@ -66,12 +66,12 @@ internal class GuildBtRecordWrap : Wrapper
 	{
 		this.uid = pack.GetLong();
 		this.groupID = pack.GetInt();
-		this.pveIDS = new int[(int)pack.GetShort()];
+		this.pveIDS = new int[pack.GetShort()];
 		for (int i = 0; i < this.pveIDS.Length; i++)
 		{
 			this.pveIDS[i] = pack.GetInt();
 		}
-		this.pveProgress = new double[(int)pack.GetShort()];
+		this.pveProgress = new double[pack.GetShort()];
 		for (int j = 0; j < this.pveProgress.Length; j++)
 		{
 			this.pveProgress[j] = pack.GetDouble();

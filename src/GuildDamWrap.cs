@@ -66,12 +66,12 @@ internal class GuildDamWrap : Wrapper
 		this.playerLv = pack.GetInt();
 		this.playerName = pack.GetString();
 		this.playerIcon = pack.GetString();
-		this.damage = new double[(int)pack.GetShort()];
+		this.damage = new double[pack.GetShort()];
 		for (int i = 0; i < this.damage.Length; i++)
 		{
 			this.damage[i] = pack.GetDouble();
 		}
-		this.Heros = new HeroWrap[(int)pack.GetShort()];
+		this.Heros = new HeroWrap[pack.GetShort()];
 		for (int j = 0; j < this.Heros.Length; j++)
 		{
 			HeroWrap heroWrap = new HeroWrap();

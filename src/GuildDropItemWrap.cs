@@ -43,7 +43,7 @@ internal class GuildDropItemWrap : Wrapper
 		this.uid = pack.GetLong();
 		this.item = new ItemWrap();
 		this.item.Decode(pack);
-		this.playerUID = new long[(int)pack.GetShort()];
+		this.playerUID = new long[pack.GetShort()];
 		for (int i = 0; i < this.playerUID.Length; i++)
 		{
 			this.playerUID[i] = pack.GetLong();

@@ -135,23 +135,23 @@ internal class GuildMemberWrap : Wrapper
 		this.playerName = pack.GetString();
 		this.position = pack.GetInt();
 		this.lastLoginTime = pack.GetLong();
-		this.activityTime = new long[(int)pack.GetShort()];
+		this.activityTime = new long[pack.GetShort()];
 		for (int i = 0; i < this.activityTime.Length; i++)
 		{
 			this.activityTime[i] = pack.GetLong();
 		}
-		this.activity = new int[(int)pack.GetShort()];
+		this.activity = new int[pack.GetShort()];
 		for (int j = 0; j < this.activity.Length; j++)
 		{
 			this.activity[j] = pack.GetInt();
 		}
 		this.teamDareTimes = pack.GetInt();
-		this.getAwardType = new int[(int)pack.GetShort()];
+		this.getAwardType = new int[pack.GetShort()];
 		for (int k = 0; k < this.getAwardType.Length; k++)
 		{
 			this.getAwardType[k] = pack.GetInt();
 		}
-		this.getAwardCount = new int[(int)pack.GetShort()];
+		this.getAwardCount = new int[pack.GetShort()];
 		for (int l = 0; l < this.getAwardCount.Length; l++)
 		{
 			this.getAwardCount[l] = pack.GetInt();
